@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -141,21 +142,21 @@ namespace BondYieldCalc
 
        private void calculating()
         {
-            double couponRate  = double.Parse(textBox_CouponRate.Text) / 100 ;
+            double couponRate  = double.Parse(textBox_CouponRate.Text, CultureInfo.InvariantCulture) / 100 ;
             int yearToMaturity = int.Parse(textBox_YearToMaturity.Text);
-            double bondParValue = double.Parse(textBox_BondParValue.Text);
+            double bondParValue = double.Parse(textBox_BondParValue.Text, CultureInfo.InvariantCulture);
             double yieldToMaturity, curBondPrice;
 
              if (this.radioButton_CurBondPrice.IsChecked == true)
              {
-                 yieldToMaturity = double.Parse(textBox_YieldToMaturity.Text) / 100 ;
+                 yieldToMaturity = double.Parse(textBox_YieldToMaturity.Text, CultureInfo.InvariantCulture) / 100 ;
                  curBondPrice = calculate.CalcPrice(couponRate, yearToMaturity, bondParValue, yieldToMaturity);
                  textBox_Result.Text = curBondPrice.ToString("F7");
              }
 
              if (this.radioButton_YTM.IsChecked == true)
              {
-                 curBondPrice = double.Parse(textBox_CurrentBondPrice.Text);                 
+                 curBondPrice = double.Parse(textBox_CurrentBondPrice.Text, CultureInfo.InvariantCulture);                 
                  yieldToMaturity = calculate.CalcYield_NT(couponRate, yearToMaturity, bondParValue, curBondPrice) * 100;
                  textBox_Result.Text = yieldToMaturity.ToString("F7");      
              }            

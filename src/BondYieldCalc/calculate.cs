@@ -68,7 +68,7 @@ namespace BondYieldCalc
                 }
                 f = f  + face * Math.Pow(r0, years) - price;
                 
-            } while ((Math.Abs(f) > 0.000000001));
+            } while ((Math.Abs(f) > 0.000000000001 * price));
 
                 return ((1-r0)/r0); //Yield
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace BondYieldCalc
@@ -19,7 +20,7 @@ namespace BondYieldCalc
 
         public static bool ispercentage(string str)   // whether input the correct percentage values
         {
-            double percentage = double.Parse(str);
+            double percentage = double.Parse(str, CultureInfo.InvariantCulture);
             if ((percentage < 100) && (percentage > 0))
             {
                 return true;

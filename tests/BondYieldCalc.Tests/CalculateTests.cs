@@ -1,3 +1,6 @@
+using System;
+using System.Globalization;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace BondYieldCalc.Tests
@@ -18,6 +21,11 @@ namespace BondYieldCalc.Tests
         {
             double yieldPercent = calculate.CalcYield_NT(5.0 / 100, 10, 1000, 926.3991295) * 100;
             Assert.Equal(6.0, yieldPercent, 6);
+
+            // A large par value, bought at par, yields its coupon rate.
+            Task<double> largeBond = Task.Run(() => calculate.CalcYield_NT(5.0 / 100, 10, 10000000, 10000000));
+            Assert.True(largeBond.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal(5.0, largeBond.Result * 100, 6);
         }
 
         [Fact]
@@ -33,6 +41,18 @@ namespace BondYieldCalc.Tests
             Assert.True(isNumber.ispercentage("99.9"));
             Assert.False(isNumber.ispercentage("0"));
             Assert.False(isNumber.ispercentage("100"));
+
+            // A comma-decimal locale still reads the dot that isNumbers accepts as the decimal point.
+            CultureInfo userCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.True(isNumber.ispercentage("99.5"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = userCulture;
+            }
 
             Assert.True(isNumber.isyear("1"));
             Assert.True(isNumber.isyear("100"));
