@@ -13,9 +13,9 @@ namespace BondYieldCalc
 
         public  static bool isNumbers(string strNumber)
         {
-            Regex notNagetiveIntegerRegex = new Regex("^[0-9]*[1-9][0-9]*$");   //wheher input the integer
-            Regex notNagetiveRealRegex = new Regex("^(([0-9]+\\.[0-9]*[1-9][0-9]*)|([0-9]*[1-9][0-9]*\\.[0-9]+)|([0-9]*[1-9][0-9]*))$");  //whether input the real value
-            return (notNagetiveIntegerRegex.IsMatch(strNumber)  || notNagetiveRealRegex.IsMatch(strNumber));
+            Regex positiveIntegerRegex = new Regex("^[0-9]*[1-9][0-9]*$");   //wheher input the integer
+            Regex positiveRealRegex = new Regex("^(([0-9]+\\.[0-9]*[1-9][0-9]*)|([0-9]*[1-9][0-9]*\\.[0-9]+)|([0-9]*[1-9][0-9]*))$");  //whether input the real value
+            return (positiveIntegerRegex.IsMatch(strNumber)  || positiveRealRegex.IsMatch(strNumber));
         }
 
         public static bool ispercentage(string str)   // whether input the correct percentage values
