@@ -87,7 +87,6 @@ namespace BondYieldCalc
 
         private bool IsInputValuesValid(out string sError)
         {
-            bool isValid = true;
             sError = "";
             
             if ((textBox_CouponRate.Text.Length == 0) || (!isNumber.isNumbers(textBox_CouponRate.Text)))
@@ -137,7 +136,7 @@ namespace BondYieldCalc
                 }
             }
 
-                return isValid;
+                return true;
         }
 
        private void calculating()
