@@ -22,14 +22,14 @@ namespace BondYieldCalc
         public static  double CalcPrice(double coupon, int years, double face, double rate)
         {
            
-                double temp = 0;
+                double couponsPresentValue = 0;
                 int i;
                 double cashflow = coupon * face;
                 for (i = 1; i <= years; i++)
                 {
-                    temp =temp+ cashflow / Math.Pow(1 + rate, i);
+                    couponsPresentValue =couponsPresentValue+ cashflow / Math.Pow(1 + rate, i);
                 }
-                return (temp + face / Math.Pow(1+rate,years));
+                return (couponsPresentValue + face / Math.Pow(1+rate,years));
         }
 
         public static double CalcYield_NT(double coupon, int years, double face, double price)
